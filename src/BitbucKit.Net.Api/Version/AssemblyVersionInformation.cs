@@ -1,3 +1,5 @@
+[assembly: System.Reflection.AssemblyVersion(System.AssemblyVersionInformation.Version)]
+
 namespace System
 {
 	/**
